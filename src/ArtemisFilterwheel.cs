@@ -61,9 +61,7 @@ namespace RalriRix
 
             // The wheel is queried each time, so a position changed outside this object is still
             // compared against the real slot.
-            int _fwposition = _FW.Position;
-
-            if (_fwposition != position)
+            if (_FW.Position != position)
             {
                 // Values outside the short range wrap when cast, so a requested slot must fit in a
                 // short.

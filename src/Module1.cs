@@ -87,10 +87,8 @@ public class ArtemisControlDialogSettings
 
     public ArtemisControlDialogSettings()
     {
-        ValueType exposure;
         // A default struct has every field zero or false, including binning, size and duration.
-        exposure = new ArtemisExposureSettings();
-        this.Exposure = exposure;
+        this.Exposure = new ArtemisExposureSettings();
         this.CoolingOn = false;
         this.CoolingSetPoint = 10;
     }
