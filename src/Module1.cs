@@ -63,9 +63,9 @@ public class ArtemisException : Exception
         _errorCode = ArtemisErrorCode.Undefined;
     }
 
-    public ArtemisException(string str, ArtemisErrorCode ArtemisErrorCodeCode) : base(str)
+    public ArtemisException(string str, ArtemisErrorCode errorCode) : base(str)
     {
-        _errorCode = ArtemisErrorCodeCode;
+        _errorCode = errorCode;
     }
 }
 
